@@ -137,19 +137,17 @@ namespace PathNumber.Tests
         public void TheSavedFolderComesBackWhenTheFormIsCreated()
         {
             var Saved = Registry.GetValue(Key, "Path", null);
+            var User = Registry.CurrentUser.CreateSubKey("Software\\Quadaro\\PathNumber");
 
             try
             {
-                using (var User = Registry.CurrentUser.CreateSubKey("Software\\Quadaro\\PathNumber"))
-                {
-                    User.DeleteValue("Path", false);
-                }
+                User.DeleteValue("Path", false);
                 using (var Window = new PathNumber())
                 {
                     Assert.Equal("Select the server folder (optional)", Text(Window, "PathBox").Text);
                 }
 
-                Registry.SetValue(Key, "Path", "/srv/game");
+                User.SetValue("Path", "/srv/game");
                 using (var Window = new PathNumber())
                 {
                     Assert.Equal("/srv/game", Text(Window, "PathBox").Text);
@@ -157,10 +155,12 @@ namespace PathNumber.Tests
             }
             finally
             {
+                User.DeleteValue("Path", false);
                 if (Saved != null)
                 {
-                    Registry.SetValue(Key, "Path", Saved);
+                    User.SetValue("Path", Saved);
                 }
+                User.Close();
             }
         }
 
