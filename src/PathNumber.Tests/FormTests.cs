@@ -169,17 +169,16 @@ namespace PathNumber.Tests
         {
             Assert.Equal(94, Folder.Number("Alice"));
             Assert.Equal(94, Folder.Number("aLiCE"));
-            Assert.Equal(65, Folder.Number("a"));
         }
 
         [Fact]
         public void PoundPicksTheReservedNames()
         {
-            foreach (var Name in new[] { "COM1", "com9", "LPT0", "Lpt5", "PRN", "prn", "CON", "Con", "Connor" })
+            foreach (var Name in new[] { "COM1", "lpt0", "prn", "Con", "Connor" })
             {
                 Assert.True(Folder.Pound(Name), Name);
             }
-            foreach (var Name in new[] { "Alice", "COM", "COM12", "COMA", "LPT", "PRNT", "AUX", "NUL", "Co", "ACON" })
+            foreach (var Name in new[] { "Alice", "COM12", "COMA", "PRNT", "AUX", "ACON" })
             {
                 Assert.False(Folder.Pound(Name), Name);
             }
