@@ -13,8 +13,8 @@ namespace PathNumber
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox ConfigurationGroup;
         private System.Windows.Forms.GroupBox PathGroup;
-        private System.Windows.Forms.Label DateLabel;
-        private System.Windows.Forms.Label ItemsLabel;
+        private System.Windows.Forms.Label NameLabel;
+        private System.Windows.Forms.Label AccLabel;
         private System.Windows.Forms.TextBox AccText;
         private System.Windows.Forms.TextBox StringBox;
         private System.Windows.Forms.NotifyIcon TrayIcon;
@@ -56,7 +56,7 @@ namespace PathNumber
             this.BrowseButton = new System.Windows.Forms.Button();
             this.PathBox = new System.Windows.Forms.TextBox();
             this.StringBox = new System.Windows.Forms.TextBox();
-            this.DateLabel = new System.Windows.Forms.Label();
+            this.NameLabel = new System.Windows.Forms.Label();
             this.PathGroup = new System.Windows.Forms.GroupBox();
             this.PostButton = new System.Windows.Forms.Button();
             this.WarButton = new System.Windows.Forms.Button();
@@ -69,7 +69,7 @@ namespace PathNumber
             this.CharText = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.AccText = new System.Windows.Forms.TextBox();
-            this.ItemsLabel = new System.Windows.Forms.Label();
+            this.AccLabel = new System.Windows.Forms.Label();
             this.TrayIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.ConfigurationGroup.SuspendLayout();
             this.PathGroup.SuspendLayout();
@@ -82,7 +82,7 @@ namespace PathNumber
             this.ConfigurationGroup.Controls.Add(this.BrowseButton);
             this.ConfigurationGroup.Controls.Add(this.PathBox);
             this.ConfigurationGroup.Controls.Add(this.StringBox);
-            this.ConfigurationGroup.Controls.Add(this.DateLabel);
+            this.ConfigurationGroup.Controls.Add(this.NameLabel);
             this.ConfigurationGroup.Location = new System.Drawing.Point(1, 1);
             this.ConfigurationGroup.Name = "ConfigurationGroup";
             this.ConfigurationGroup.Size = new System.Drawing.Size(291, 84);
@@ -126,14 +126,14 @@ namespace PathNumber
             this.StringBox.WordWrap = false;
             this.StringBox.TextChanged += new System.EventHandler(this.OnType);
             // 
-            // DateLabel
+            // NameLabel
             // 
-            this.DateLabel.AutoSize = true;
-            this.DateLabel.Location = new System.Drawing.Point(3, 42);
-            this.DateLabel.Name = "DateLabel";
-            this.DateLabel.Size = new System.Drawing.Size(98, 13);
-            this.DateLabel.TabIndex = 6;
-            this.DateLabel.Text = "Character/Account";
+            this.NameLabel.AutoSize = true;
+            this.NameLabel.Location = new System.Drawing.Point(3, 42);
+            this.NameLabel.Name = "NameLabel";
+            this.NameLabel.Size = new System.Drawing.Size(98, 13);
+            this.NameLabel.TabIndex = 6;
+            this.NameLabel.Text = "Character/Account";
             // 
             // PathGroup
             // 
@@ -150,7 +150,7 @@ namespace PathNumber
             this.PathGroup.Controls.Add(this.CharText);
             this.PathGroup.Controls.Add(this.label1);
             this.PathGroup.Controls.Add(this.AccText);
-            this.PathGroup.Controls.Add(this.ItemsLabel);
+            this.PathGroup.Controls.Add(this.AccLabel);
             this.PathGroup.Location = new System.Drawing.Point(1, 91);
             this.PathGroup.Name = "PathGroup";
             this.PathGroup.Size = new System.Drawing.Size(291, 105);
@@ -277,14 +277,14 @@ namespace PathNumber
             this.AccText.Size = new System.Drawing.Size(223, 20);
             this.AccText.TabIndex = 5;
             // 
-            // ItemsLabel
+            // AccLabel
             // 
-            this.ItemsLabel.AutoSize = true;
-            this.ItemsLabel.Location = new System.Drawing.Point(3, 39);
-            this.ItemsLabel.Name = "ItemsLabel";
-            this.ItemsLabel.Size = new System.Drawing.Size(29, 13);
-            this.ItemsLabel.TabIndex = 4;
-            this.ItemsLabel.Text = "Acc.";
+            this.AccLabel.AutoSize = true;
+            this.AccLabel.Location = new System.Drawing.Point(3, 39);
+            this.AccLabel.Name = "AccLabel";
+            this.AccLabel.Size = new System.Drawing.Size(29, 13);
+            this.AccLabel.TabIndex = 4;
+            this.AccLabel.Text = "Acc.";
             // 
             // TrayIcon
             // 
