@@ -1,10 +1,4 @@
 using System;
-using System.IO;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Diagnostics.CodeAnalysis;
-using System.ComponentModel;
-using Quadaro;
 
 namespace PathNumber
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using System.Security.Cryptography;
 
 namespace Quadaro
 {

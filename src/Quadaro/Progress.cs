@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Diagnostics.CodeAnalysis;
-using PathNumber;
 
 namespace Quadaro
 {

@@ -1,7 +1,4 @@
 using System;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Diagnostics.CodeAnalysis;
 using System.Collections;
 using System.Collections.Generic;
 

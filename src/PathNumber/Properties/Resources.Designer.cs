@@ -1,8 +1,3 @@
-using System.Windows.Forms;
-using System.Diagnostics;
-using System.Diagnostics.CodeAnalysis;
-using System.ComponentModel;
-
 namespace PathNumber.Properties
 {
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
