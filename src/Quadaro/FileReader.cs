@@ -35,15 +35,15 @@ namespace Quadaro
                 // probed byte is kept and the buffer doubled.
                 if (total == buffer.Length)
                 {
-                    var tmp = fs.ReadByte();
-                    if (tmp == -1)
+                    var nextByte = fs.ReadByte();
+                    if (nextByte == -1)
                     {
                         break;
                     }
-                    var x = new byte[buffer.Length * 2];
-                    Array.Copy(buffer, x, buffer.Length);
-                    x[total] = (Byte) tmp;
-                    buffer = x;
+                    var newBuffer = new byte[buffer.Length * 2];
+                    Array.Copy(buffer, newBuffer, buffer.Length);
+                    newBuffer[total] = (Byte) nextByte;
+                    buffer = newBuffer;
                     total++;
                 }
             }
